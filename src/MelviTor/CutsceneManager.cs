@@ -1,0 +1,7 @@
+using UnityEngine;
+
+namespace MelviTor{
+	public class CutsceneManager : MonoBehaviour {
+		public int IdCutscene;
+	}
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+namespace MelviTor{
+	public class HorseController : MonoBehaviour {
+		public float speed;
+	}
+}

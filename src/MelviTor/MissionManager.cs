@@ -1,0 +1,7 @@
+using UnityEngine;
+
+namespace MelviTor{
+	public class MissionManager : MonoBehaviour {
+		public bool Init;
+	}
+}

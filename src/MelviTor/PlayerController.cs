@@ -1,0 +1,7 @@
+using UnityEngine;
+
+namespace MelviTor{
+	public class PlayerController : MonoBehaviour {
+		public float CurrentSpeed;
+	}
+}
