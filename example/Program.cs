@@ -5,7 +5,7 @@ using MelviTor;
 using UnityEngine;
 using UnityEngine.UI;
 
-// Does the engine's part on a small scene of the game's scripts.
+// Does the engine's part on a small scene.
 class Program {
 	static void Main() {
 		var manager = new GameObject();
@@ -31,7 +31,8 @@ class Program {
 		player.SendMessage("OnTriggerEnter", new GameObject { layer = 8, tag = "Wood" }.AddComponent<Collider>());
 
 		var logo = new GameObject().AddComponent<Logo>();
-		logo.Serialize("time", new[] { 3 });
+		logo.Serialize("logo", new[] { new GameObject(), new GameObject() });
+		logo.Serialize("time", new[] { 3, 2 });
 		logo.gameObject.SendMessage("Start");
 		logo.Skip();
 

@@ -17,6 +17,7 @@ namespace UnityEngine{
 		List<Component> components = new();
 
 		public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
+		public void SetActive(bool value) { }
 
 		public T AddComponent<T>() where T : Component, new() {
 			var c = new T { gameObject = this };
@@ -35,7 +36,6 @@ namespace UnityEngine{
 	public class Component {
 		public GameObject gameObject;
 		public string tag => gameObject.tag;
-		public T GetComponent<T>() => gameObject.GetComponent<T>();
 
 		// Sets a serialized field, as the scene loader does.
 		public void Serialize(string field, object value) {
@@ -50,6 +50,8 @@ namespace UnityEngine{
 				if (routine.Current is WaitForSeconds wait) Time.time += wait.seconds;
 			}
 		}
+
+		public void StopAllCoroutines() { }
 	}
 
 	public class Collider : Component { }

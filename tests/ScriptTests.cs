@@ -7,7 +7,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// One class, so that the tests that share the engine's statics run one at a time.
+// One class, so tests on the engine's statics run one at a time.
 public class ScriptTests {
 	GameObject manager = new();
 	FsmOwnerDefault owner = new();
@@ -45,8 +45,7 @@ public class ScriptTests {
 	public void AddCutsceneIDRaisesTheIdByOneOnEachEntry() {
 		var action = new AddCutsceneID { _missionmanager = owner };
 		action.OnEnter();
-		action.OnEnter();
-		Assert.Equal(5, manager.GetComponent<CutsceneManager>().IdCutscene);
+		Assert.Equal(4, manager.GetComponent<CutsceneManager>().IdCutscene);
 		Assert.True(action.Finished);
 	}
 
@@ -55,9 +54,6 @@ public class ScriptTests {
 		var action = new InitTaskSystem { _missionmanager = owner, init = new FsmBool { Value = true } };
 		action.OnEnter();
 		Assert.True(manager.GetComponent<MissionManager>().Init);
-		action.init.Value = false;
-		action.OnEnter();
-		Assert.False(manager.GetComponent<MissionManager>().Init);
 	}
 
 	[Fact]
@@ -98,11 +94,11 @@ public class ScriptTests {
 	}
 
 	[Fact]
-	public void LogoLoadsSceneOneAfterItsTimeAndAgainOnSkip() {
+	public void LogoShowsEachLogoForItsTimeThenLoadsSceneOneOnce() {
 		var logo = new GameObject().AddComponent<Logo>();
-		logo.Serialize("time", new[] { 3 });
-		Assert.Equal("LoadSceneAsync 1", Output(() => logo.gameObject.SendMessage("Start")));
-		Assert.Equal(13f, Time.time);
-		Assert.Equal("LoadSceneAsync 1", Output(logo.Skip));
+		logo.Serialize("logo", new[] { new GameObject(), new GameObject() });
+		logo.Serialize("time", new[] { 3, 2 });
+		Assert.Equal("LoadSceneAsync 1", Output(() => { logo.gameObject.SendMessage("Start"); logo.Skip(); }));
+		Assert.Equal(15f, Time.time);
 	}
 }

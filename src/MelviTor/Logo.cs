@@ -19,13 +19,19 @@ namespace MelviTor{
 
 		void Next () {
 			
-		    // Always waits time[0] seconds whatever number holds; each call starts its own timer.
-		    StartCoroutine (this.timer (this.time [0]));
+		    // Shows each logo for its time or till Skip, then loads scene 1 once.
+		    StopAllCoroutines ();
+		    for (int i = 0; i < logo.Length; i++)
+		        logo [i].SetActive (i == number);
+		    if (number < logo.Length)
+		        StartCoroutine (this.timer (this.time [number]));
+		    else if (number == logo.Length)
+		        SceneManager.LoadSceneAsync (1);
 		}
 
 		IEnumerator timer(int time){
 			yield return new WaitForSeconds (time);
-			SceneManager.LoadSceneAsync (1);
+			Skip ();
 		}
 				
 	}

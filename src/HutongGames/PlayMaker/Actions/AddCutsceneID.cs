@@ -8,7 +8,7 @@ namespace HutongGames.PlayMaker.Actions
 	[ActionCategory("MissionManager")]
 	public class AddCutsceneID : FsmStateAction
     {
-        [CheckForComponent(typeof(MissionManager))]
+        [CheckForComponent(typeof(CutsceneManager))]
         [Tooltip("Менеджер миссий")]
         public FsmOwnerDefault _missionmanager;
 
