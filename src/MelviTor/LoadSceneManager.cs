@@ -13,8 +13,7 @@ namespace MelviTor{
 		public Image loadingBar, bg;
 		void Start () {
 			// sptr must not be empty, or indexing throws.
-			int nubmerImage = Random.Range (0, sptr.Length);
-			this.bg.sprite = sptr [nubmerImage];
+			this.bg.sprite = sptr [Random.Range (0, sptr.Length)];
 			// The saved index overrides the serialized default.
 			scenenumeber = MelviTorSave.GetInt ("scenenumeber");
 	        SceneManager.LoadSceneAsync (scenenumeber);
