@@ -121,7 +121,6 @@ namespace MelviTor
 			{
 				result = fs[Random.Range(0, fs.Length)];
 			}
-			fs = null;
 			return result;			
 		}
 	}
